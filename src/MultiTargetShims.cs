@@ -34,7 +34,7 @@ namespace TestBase
             // Passing true also searches inherited attributes of overridden properties. When
             // several T attributes apply, only the first one the runtime returns is kept, and null
             // comes back when there are none.
-            return @this.GetCustomAttributes(typeof(T), true).Cast<T>().FirstOrDefault();
+            return System.Attribute.GetCustomAttributes(@this, typeof(T), true).Cast<T>().FirstOrDefault();
         }
     }
 }
